@@ -148,8 +148,12 @@ namespace Microsoft.Reporting.WinForms
                 DialogResult result = dialog.ShowDialog(this);
                 if (result == DialogResult.OK)
                 {
-                    // A printer's page unit is a hundredth of an inch.
-                    document.PrintPage += (sender, e) => DrawItems(e.Graphics, margin, 100f);
+                    // The page is printed in points, a unit in which Mono places text and shapes alike.
+                    document.PrintPage += (sender, e) =>
+                    {
+                        e.Graphics.PageUnit = GraphicsUnit.Point;
+                        DrawItems(e.Graphics, margin, 72f);
+                    };
                     document.Print();
                 }
                 return result;

@@ -6,8 +6,6 @@ using System.Windows.Forms;
 using Xunit;
 using 農會代表人選舉查詢專案.My;
 
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
-
 namespace 農會代表人選舉查詢專案.Tests
 {
     public class Form1Tests : IDisposable

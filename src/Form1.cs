@@ -19,9 +19,9 @@ namespace 農會代表人選舉查詢專案
             // Returns false for anything that fails the shape test, so callers cannot tell a
             // malformed ID from a checksum miss.
             bool flag = false;
-            // Shape rule: non-empty, first character not numeric, the rest numeric. Length is not
-            // checked here; the text box caps input at 10 characters.
-            if ((strID != "") && !Versioned.IsNumeric(Strings.Left(strID, 1)) && Versioned.IsNumeric(Strings.Mid(strID, 2)))
+            // Shape rule: non-empty, exactly 10 characters, first character not numeric, the rest
+            // numeric. A shorter ID would leave weighted positions empty, and they would count as 0.
+            if ((strID != "") && (strID.Length == 10) && !Versioned.IsNumeric(Strings.Left(strID, 1)) && Versioned.IsNumeric(Strings.Mid(strID, 2)))
             {
                 strID = strID.ToUpper();
                 // The letter's 1-based position in this fixed table plus 9 replaces the letter, so
@@ -190,19 +190,23 @@ namespace 農會代表人選舉查詢專案
                 int charWidth = 13;
                 // Human-readable text sits below the bars at y = 40, where the bars end. It is
                 // framed by "-" at each end in place of the "*" delimiters.
-                graphics.DrawString("-", new Font("Arial", 10F, FontStyle.Italic), SystemBrushes.WindowText, new PointF((float)textX, 40f));
+                Font font = new Font("Arial", 10F, FontStyle.Italic);
+                graphics.DrawString("-", font, SystemBrushes.WindowText, new PointF((float)textX, 40f));
                 textX += charWidth;
                 int lastIndex = MyCode.Length-1;
                 for (int k = 0; k <= lastIndex; k++)
                 {
-                    graphics.DrawString(MyCode.Substring(k, 1), new Font("Arial", 10F, FontStyle.Italic), SystemBrushes.WindowText, new PointF((float)textX, 40f));
+                    graphics.DrawString(MyCode.Substring(k, 1), font, SystemBrushes.WindowText, new PointF((float)textX, 40f));
                     textX += charWidth;
                 }
-                graphics.DrawString("-", new Font("Arial", 10F, FontStyle.Italic), SystemBrushes.WindowText, new PointF((float)textX, 40f));
+                graphics.DrawString("-", font, SystemBrushes.WindowText, new PointF((float)textX, 40f));
                 // The file name here must match the path PrintDoc2 checks for and passes to the
                 // report.
                 image.Save(My.MyProject.Application.Info.DirectoryPath + @"\BCode39.jpg", ImageFormat.Jpeg);
                 graphics.Dispose();
+                font.Dispose();
+                brush.Dispose();
+                image.Dispose();
                 result = true;
             }
             return result;
@@ -375,14 +379,12 @@ namespace 農會代表人選舉查詢專案
             {
                 if (this.CheckID(this.txbID.Text.Trim()))
                 {
-                    // The raw text is passed here, while the check and the report use the trimmed
-                    // text.
-                    if (this.Code3of9(this.txbID.Text))
+                    if (this.Code3of9(this.txbID.Text.Trim()))
                     {
                         this.PrintDoc();
                     }
                 }
-                else if ((Interaction.MsgBox("請再次檢查身份證字號是否有誤？如果您確定身份證號無誤，要強迫列印請按下『確定』。如果您發現確實有錯，請按下『取消』。", MsgBoxStyle.OkCancel, "身份證驗證錯誤！") == MsgBoxResult.Ok) && this.Code3of9(this.txbID.Text))
+                else if ((Interaction.MsgBox("請再次檢查身份證字號是否有誤？如果您確定身份證號無誤，要強迫列印請按下『確定』。如果您發現確實有錯，請按下『取消』。", MsgBoxStyle.OkCancel, "身份證驗證錯誤！") == MsgBoxResult.Ok) && this.Code3of9(this.txbID.Text.Trim()))
                 {
                     // Because of the short-circuit, the image is drawn only after staff confirm
                     // the override.

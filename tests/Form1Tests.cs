@@ -106,12 +106,13 @@ namespace 農會代表人選舉查詢專案.Tests
         }
 
         [Fact]
-        public void CheckID_PassesOnlyLetterThenDigitsWithValidChecksum()
+        public void CheckID_PassesOnlyLetterThenNineDigitsWithValidChecksum()
         {
             Assert.True(form.CheckID("A123456789"));
             Assert.False(form.CheckID("A123456788"));
             Assert.False(form.CheckID("1123456789"));
             Assert.False(form.CheckID("A12345678B"));
+            Assert.False(form.CheckID("A1"));
         }
 
         [Fact]

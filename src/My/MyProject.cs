@@ -16,7 +16,6 @@ namespace 農會代表人選舉查詢專案.My
         private static readonly MyComputer m_ComputerObjectProvider = new MyComputer();
         private static readonly MyApplication m_AppObjectProvider = new MyApplication();
 
-        // Properties
         [HelpKeyword("My.Computer")]
         internal static MyComputer Computer
         {

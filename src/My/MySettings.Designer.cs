@@ -4,7 +4,6 @@ using System.Configuration;
 using System.ComponentModel;
 using System.ComponentModel.Design;
 using System.Diagnostics;
-using System.Runtime.CompilerServices;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.ApplicationServices;
 using Microsoft.VisualBasic.CompilerServices;
@@ -32,7 +31,7 @@ namespace 農會代表人選舉查詢專案.My
     {
         private static MySettings defaultInstance = ((MySettings) SettingsBase.Synchronized(new MySettings()));
         private static bool addedHandler;
-        private static object addedHandlerLockObject = RuntimeHelpers.GetObjectValue(new object());
+        private static object addedHandlerLockObject = new object();
 
         [DebuggerNonUserCode]
         public MySettings()
@@ -48,16 +47,13 @@ namespace 農會代表人選舉查詢專案.My
             }
         }
 
-        // Properties
         public static MySettings Default
         {
             get
             {
                 if (!addedHandler)
                 {
-                    object obj2 = addedHandlerLockObject;
-                    ObjectFlowControl.CheckForSyncLockOnValueType(obj2);
-                    lock (obj2)
+                    lock (addedHandlerLockObject)
                     {
                         if (!addedHandler)
                         {

@@ -15,7 +15,6 @@ namespace 農會代表人選舉查詢專案.My.Resources
         private static ResourceManager resourceMan;
         private static CultureInfo resourceCulture;
 
-        // Properties
         [EditorBrowsable(EditorBrowsableState.Advanced)]
         internal static CultureInfo Culture
         {
@@ -37,8 +36,7 @@ namespace 農會代表人選舉查詢專案.My.Resources
             {
                 if (ReferenceEquals(resourceMan, null))
                 {
-                    ResourceManager manager = new ResourceManager("農會代表人選舉查詢專案.Resources", typeof(Resources).Assembly);
-                    resourceMan = manager;
+                    resourceMan = new ResourceManager("農會代表人選舉查詢專案.Resources", typeof(Resources).Assembly);
                 }
                 return resourceMan;
             }

@@ -13,10 +13,9 @@ namespace 農會代表人選舉查詢專案
     [DesignerGenerated]
     public partial class Form1 : Form
     {
-        // Methods
         public Form1()
         {
-            this.intC = 0;
+            this.intCountdown = 0;
             this.InitializeComponent();
         }
 
@@ -143,7 +142,6 @@ namespace 農會代表人選舉查詢專案
             this.PerformLayout();
         }
 
-        // Properties
         internal virtual Button Button1
         {
             [DebuggerNonUserCode]
@@ -303,6 +301,6 @@ namespace 農會代表人選舉查詢專案
         private ToolStripStatusLabel _lbMSG;
         [AccessedThroughProperty("Timer1")]
         private System.Windows.Forms.Timer _Timer1;
-        public int intC;
+        public int intCountdown;
     }
 }

@@ -13,7 +13,6 @@ namespace 農會代表人選舉查詢專案
 {
     public partial class Form1 : Form
     {
-        // Methods
         public bool CheckID(string strID)
         {
             // Returns false for anything that fails the shape test, so callers cannot tell a
@@ -47,7 +46,6 @@ namespace 農會代表人選舉查詢專案
                 }
                 return flag;
             }
-            flag = false;
             return flag;
         }
 
@@ -56,7 +54,7 @@ namespace 農會代表人選舉查詢專案
             // The report fills in only after the countdown has reached 0 and the barcode image
             // exists on disk. Otherwise the call does nothing, and the print button stays
             // disabled.
-            if ((this.intC == 0) && My.MyProject.Computer.FileSystem.FileExists(My.MyProject.Application.Info.DirectoryPath + @"\BCode39.jpg"))
+            if ((this.intCountdown == 0) && My.MyProject.Computer.FileSystem.FileExists(My.MyProject.Application.Info.DirectoryPath + @"\BCode39.jpg"))
             {
                 // The barcode text is wrapped in "*" start and stop characters to match what
                 // Code3of9 draws. The image is passed as a file URI, so the report loads it from
@@ -80,12 +78,12 @@ namespace 農會代表人選舉查詢專案
         
         private void Timer1_Tick(object sender, EventArgs e)
         {
-            this.lbMSG.Text = "請稍後，同意書產生中..." + Conversions.ToString(this.intC);
+            this.lbMSG.Text = "請稍後，同意書產生中..." + Conversions.ToString(this.intCountdown);
             MyProject.Application.DoEvents();
             // The report is built on the tick that brings the count to exactly 0. A count already
             // at or below 0 is decremented past it, and the report is never built from here.
-            this.intC = this.intC - 1;
-            if (this.intC == 0)
+            this.intCountdown = this.intCountdown - 1;
+            if (this.intCountdown == 0)
             {
                 this.PrintDoc2();
             }
@@ -110,11 +108,10 @@ namespace 農會代表人選舉查詢專案
         {
             string DataCode = "";
             bool result = false;
-            int i = 0x37;
+            int imageHeight = 55;
             int imageWidth = 0;
             int barX = 0;
-            int NowPosition = 40;
-            DataCode = "";
+            int barHeight = 40;
             string StarCode = "*" + MyCode + "*";
             // Any earlier image is deleted first, so a failed or empty call leaves no stale file
             // behind.
@@ -128,16 +125,15 @@ namespace 農會代表人選舉查詢專案
                 // Each character gets 13 pixels: 5 bars and 4 spaces of 1 or 2 pixels each, plus a
                 // 2-pixel gap. A 10-character ID plus two "*" needs 12 * 13 = 156 pixels.
                 imageWidth = StarCode.Length * 13;
-                Bitmap image = new Bitmap(imageWidth, i, PixelFormat.Format32bppPArgb);
+                Bitmap image = new Bitmap(imageWidth, imageHeight, PixelFormat.Format32bppPArgb);
                 Graphics graphics = Graphics.FromImage(image);
                 graphics.TextRenderingHint = TextRenderingHint.AntiAlias;
                 graphics.Clear(Color.White);
                 graphics.SmoothingMode = SmoothingMode.HighQuality;
                 int textX = 0;
                 Brush brush = new SolidBrush(Color.White);
-                graphics.FillRectangle(brush, 0, 0, imageWidth, i);
-                int codeLength = StarCode.Length;
-                for (int j = 1; j <= codeLength; j++)
+                graphics.FillRectangle(brush, 0, 0, imageWidth, imageHeight);
+                for (int j = 1; j <= StarCode.Length; j++)
                 {
                     // Characters with no table entry get an empty pattern. Every Mid lookup then
                     // misses, and the character draws as all narrow elements.
@@ -149,23 +145,23 @@ namespace 農會代表人選舉查詢專案
                         // "1" means a 2-pixel-wide element, a "0" a 1-pixel one.
                         if (Strings.Mid(DataCode, part, 1) == "0")
                         {
-                            graphics.DrawLine(Pens.Black, barX, 0, barX, NowPosition);
+                            graphics.DrawLine(Pens.Black, barX, 0, barX, barHeight);
                         }
                         else
                         {
-                            graphics.DrawLine(Pens.Black, barX, 0, barX, NowPosition);
-                            graphics.DrawLine(Pens.Black, (int)(barX + 1), 0, (int)(barX + 1), NowPosition);
+                            graphics.DrawLine(Pens.Black, barX, 0, barX, barHeight);
+                            graphics.DrawLine(Pens.Black, barX + 1, 0, barX + 1, barHeight);
                             barX++;
                         }
                         barX++;
                         if (Strings.Mid(DataCode, part + 5, 1) == "0")
                         {
-                            graphics.DrawLine(Pens.White, barX, 0, barX, NowPosition);
+                            graphics.DrawLine(Pens.White, barX, 0, barX, barHeight);
                         }
                         else
                         {
-                            graphics.DrawLine(Pens.White, barX, 0, barX, NowPosition);
-                            graphics.DrawLine(Pens.White, (int)(barX + 1), 0, (int)(barX + 1), NowPosition);
+                            graphics.DrawLine(Pens.White, barX, 0, barX, barHeight);
+                            graphics.DrawLine(Pens.White, barX + 1, 0, barX + 1, barHeight);
                             barX++;
                         }
                         barX++;
@@ -175,31 +171,29 @@ namespace 農會代表人選舉查詢專案
                     // The fifth bar has no space after it inside the character.
                     if (Strings.Mid(DataCode, 5, 1) == "0")
                     {
-                        graphics.DrawLine(Pens.Black, barX, 0, barX, NowPosition);
+                        graphics.DrawLine(Pens.Black, barX, 0, barX, barHeight);
                     }
                     else
                     {
-                        graphics.DrawLine(Pens.Black, barX, 0, barX, NowPosition);
-                        graphics.DrawLine(Pens.Black, (int)(barX + 1), 0, (int)(barX + 1), NowPosition);
+                        graphics.DrawLine(Pens.Black, barX, 0, barX, barHeight);
+                        graphics.DrawLine(Pens.Black, barX + 1, 0, barX + 1, barHeight);
                         barX++;
                     }
                     // Inter-character gap; the fifth bar's own pixel is included in this advance.
                     barX += 2;
                 }
-                textX = 0;
                 int charWidth = 13;
-                // Human-readable text sits below the bars at y = 40, where the bars end. It is
+                // Human-readable text sits below the bars, at the height where they end. It is
                 // framed by "-" at each end in place of the "*" delimiters.
                 Font font = new Font("Arial", 10F, FontStyle.Italic);
-                graphics.DrawString("-", font, SystemBrushes.WindowText, new PointF((float)textX, 40f));
+                graphics.DrawString("-", font, SystemBrushes.WindowText, new PointF(textX, barHeight));
                 textX += charWidth;
-                int lastIndex = MyCode.Length-1;
-                for (int k = 0; k <= lastIndex; k++)
+                for (int k = 0; k < MyCode.Length; k++)
                 {
-                    graphics.DrawString(MyCode.Substring(k, 1), font, SystemBrushes.WindowText, new PointF((float)textX, 40f));
+                    graphics.DrawString(MyCode.Substring(k, 1), font, SystemBrushes.WindowText, new PointF(textX, barHeight));
                     textX += charWidth;
                 }
-                graphics.DrawString("-", font, SystemBrushes.WindowText, new PointF((float)textX, 40f));
+                graphics.DrawString("-", font, SystemBrushes.WindowText, new PointF(textX, barHeight));
                 // The file name here must match the path PrintDoc2 checks for and passes to the
                 // report.
                 image.Save(My.MyProject.Application.Info.DirectoryPath + @"\BCode39.jpg", ImageFormat.Jpeg);
@@ -217,8 +211,7 @@ namespace 農會代表人選舉查詢專案
             // Only digits, upper-case A to Z and "*" have patterns. Any other input returns an
             // empty string.
             string genBarc = "";
-            string Key = code;
-            switch (Key)
+            switch (code)
             {
                 case "0":
                     genBarc = "001100100";
